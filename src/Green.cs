@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Trigger that shows the sibling image "D" when the object named "A" enters.
+/// </summary>
+public class Green : MonoBehaviour
+{
+    private Image yellow;
+
+    private void Start()
+    {
+        // The field is named yellow but refers to the sibling named "D".
+        yellow = transform.parent.Find("D").GetComponent<Image>();
+    }
+    private void OnTriggerEnter2D(Collider2D coll)
+    {
+        Debug.Log("碰撞发生");
+        Debug.Log(coll.name);
+
+        if (coll.name == "A")
+        {
+            yellow.gameObject.SetActive(true);
+        }
+    }
+}
