@@ -70,14 +70,14 @@ public class Game1 : MonoBehaviour
     }
     public void MirrorNormalMethod()
     {
-        // The normal mirror turns into the clown mirror only after the clown was taken; either way
-        // the mirror result and success follow.
+        // The normal mirror turns into the clown mirror, and the mirror result and success follow,
+        // only after the clown was taken.
         if (!clown.gameObject.activeSelf)
         {
             mirror_normal.gameObject.SetActive(false);
             mirror_clown.gameObject.SetActive(true);
+            MirrorClownMethod();
         }
-        MirrorClownMethod();
     }
 
     public void MirrorClownMethod()

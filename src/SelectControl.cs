@@ -99,7 +99,7 @@ public class SelectControl : MonoBehaviour
     public void GetSelect(int length)
     {
        
-        for (int i=1; i <= length; i++)
+        for (int i=1; i <= length && i <= 30; i++)
         {
             // The label is written into the prefab asset before each Instantiate, so each copy
             // keeps the number current at that moment.
@@ -109,7 +109,7 @@ public class SelectControl : MonoBehaviour
            
         }
 
-        // Levels from 31 on are also placed on the second page.
+        // Levels 1-30 go on the first page and levels from 31 on on the second page.
         for (int i = 31; i <= length; i++)
         {
             selectbtn.GetComponentInChildren<Text>().text = i.ToString();
