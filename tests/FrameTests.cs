@@ -7,10 +7,6 @@ using Xunit;
 /// <summary>The level frame, saved progress and the sound switch.</summary>
 public class FrameTests : Host
 {
-    GameObject level;
-
-    string Time => Find(level, "TimeKuang/Time").GetComponent<Text>().text;
-
     AudioSource Music => level.GetComponent<AudioSource>();
 
     void Build(int id)
