@@ -68,6 +68,20 @@ public abstract class Host : IDisposable
 
     protected bool Shown(string path) => Shown(level, path);
 
+    /// <summary>Each answer button in a fresh level: the right one wins at once, the others lose.</summary>
+    protected void Answers<T>(int id, string right, params string[] all) where T : MonoBehaviour, new()
+    {
+        foreach (var answer in all)
+        {
+            Level(id);
+            Buttons(all);
+            Play<T>();
+            Click(answer);
+            if (answer == right) Won();
+            else Lost();
+        }
+    }
+
     protected string Time => Find(level, "TimeKuang/Time").GetComponent<Text>().text;
 
     /// <summary>Frames until the countdown shows 0; the seconds that took.</summary>
