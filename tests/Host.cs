@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -78,6 +79,20 @@ public abstract class Host : IDisposable
             Play<T>();
             Click(answer);
             if (answer == right) Won();
+            else Lost();
+        }
+    }
+
+    /// <summary>Photo levels: the last pick before Confirm is judged; no pick loses.</summary>
+    protected void LastPick<T>(int id, string[] photos, string right, string wrong) where T : MonoBehaviour, new()
+    {
+        foreach (var (picks, win) in new[] { (new[] { right }, true), (new[] { right, wrong }, false), (new string[0], false) })
+        {
+            Level(id);
+            Buttons(photos.Append("ConfirmBtn").ToArray());
+            Play<T>();
+            Click(picks.Append("ConfirmBtn").ToArray());
+            if (win) Won();
             else Lost();
         }
     }

@@ -285,18 +285,8 @@ public class Levels1Tests : Host
         "denglizitai", "feiminingjutai", "chaodaotai", "chaoliutai", "chaolizitai" };
 
     [Fact]
-    public void Level13TheLastPickIsJudged()
-    {
-        foreach (var (picks, win) in new[] { (new[] { "kaqituolitai" }, true), (new[] { "kaqituolitai", "gutai" }, false), (new string[0], false) })
-        {
-            Level(13);
-            Buttons(Level13Photos.Select(p => "Photos/" + p).Append("ConfirmBtn").ToArray());
-            Play<Game13>();
-            Click(picks.Select(p => "Photos/" + p).Append("ConfirmBtn").ToArray());
-            if (win) Won();
-            else Lost();
-        }
-    }
+    public void Level13TheLastPickIsJudged() =>
+        LastPick<Game13>(13, Level13Photos.Select(p => "Photos/" + p).ToArray(), "Photos/kaqituolitai", "Photos/gutai");
 
     [Fact]
     public void Level15ArrowOpensTheKnapsackAndTheCountdownLoses()

@@ -59,18 +59,8 @@ public class Levels3Tests : Host
     static readonly string[] Level37Photos = { "gandi", "qinshihuang", "beitiaoshizong", "kaiselin", "bide", "xiaoduo", "salading", "weiduoliya", "bolikeli" };
 
     [Fact]
-    public void Level37TheWiredPhotoWins()
-    {
-        foreach (var (picks, win) in new[] { (new[] { "weiduoliya" }, true), (new[] { "weiduoliya", "gandi" }, false), (new string[0], false) })
-        {
-            Level(37);
-            Buttons(Level37Photos.Select(p => "Photos/people_" + p).Append("ConfirmBtn").ToArray());
-            Play<Game37>();
-            Click(picks.Select(p => "Photos/people_" + p).Append("ConfirmBtn").ToArray());
-            if (win) Won();
-            else Lost();
-        }
-    }
+    public void Level37TheWiredPhotoWins() =>
+        LastPick<Game37>(37, Level37Photos.Select(p => "Photos/people_" + p).ToArray(), "Photos/people_weiduoliya", "Photos/people_gandi");
 
     [Fact]
     public void AnswerLevelsWinOnlyOnTheirAnswer()

@@ -4,8 +4,8 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public Vector2 position { get; set; }
-        public Camera enterEventCamera { get; set; }
-        public Camera pressEventCamera { get; set; }
+        public Camera enterEventCamera { get; }
+        public Camera pressEventCamera { get; }
     }
 
     public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }

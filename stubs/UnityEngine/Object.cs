@@ -9,8 +9,6 @@ namespace UnityEngine
     {
         public virtual string name { get; set; }
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null);
-
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             var copy = Engine.Clone((GameObject)(Object)original);
