@@ -61,13 +61,13 @@ namespace UnityEngine
             }
             clock += deltaTime;
             RunInvokes();
-            foreach (var go in doomed.Distinct().ToList())
+            foreach (var go in doomed)
             {
                 Remove(go);
                 go.transform.SetParent(null);
-                objects.Remove(go);
             }
             doomed.Clear();
+            objects.RemoveAll(o => o.destroyed);
             Input.mouseUp = false;
         }
 

@@ -16,7 +16,7 @@ namespace UnityEngine
             return (T)(Object)copy;
         }
 
-        public static void Destroy(Object obj) => Engine.Destroy(((obj as Component)?.gameObject) ?? (GameObject)obj);
+        public static void Destroy(Object obj) => Engine.Destroy((GameObject)obj);
     }
 
     public sealed class GameObject : Object
