@@ -8,6 +8,8 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
+    static readonly string[] Dialogs = { "MenuKuang1", "MenuKuang2", "SucKuang", "DefKuang", "DefKuang2" };
+
     /// <summary>The object at path under root, made (with its parents) where missing.</summary>
     public static GameObject Node(GameObject root, string path, bool active = true)
     {
@@ -76,8 +78,7 @@ public static class Scenes
         foreach (var button in new[] { "MenuKuang1/Close", "MenuKuang1/GoSelect", "MenuKuang1/GuangAndTiShi", "MenuKuang2/Close",
                      "SucKuang/NextBtn", "DefKuang/GuangAndTiShi", "DefKuang/Reseat", "DefKuang2/Reseat" })
             Add<Button>(root, "TanKuang/" + button);
-        foreach (var dialog in new[] { "MenuKuang1", "MenuKuang2", "SucKuang", "DefKuang", "DefKuang2" })
-            Node(root, "TanKuang/" + dialog, false);
+        foreach (var dialog in Dialogs) Node(root, "TanKuang/" + dialog, false);
         Add<Text>(root, "TimeKuang/Time").text = time;
         root.AddComponent<AudioSource>();
         root.AddComponent<GameManager>();
@@ -86,8 +87,7 @@ public static class Scenes
 
     /// <summary>The dialog the level frame shows, or "none".</summary>
     public static string Dialog(GameObject level) =>
-        new[] { "MenuKuang1", "MenuKuang2", "SucKuang", "DefKuang", "DefKuang2" }
-            .FirstOrDefault(d => level.transform.Find("TanKuang/" + d).gameObject.activeSelf) ?? "none";
+        Dialogs.FirstOrDefault(d => level.transform.Find("TanKuang/" + d).gameObject.activeSelf) ?? "none";
 
     public static GameObject Game1()
     {

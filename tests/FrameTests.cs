@@ -11,7 +11,7 @@ public class FrameTests : Host
 
     void Build(int id)
     {
-        level = Scenes.Level(id, "0");
+        Level(id, "0");
         Engine.Frame();
     }
 

@@ -37,7 +37,7 @@ namespace UnityEngine
             {
                 var scene = pendingScene;
                 pendingScene = null;
-                foreach (var go in objects) Remove(go);
+                foreach (var go in objects.Where(o => o.transform.parent == null)) Remove(go);
                 objects.Clear();
                 touching.Clear();
                 SceneManager.Loaded(scene);
@@ -129,12 +129,13 @@ namespace UnityEngine
 
         static PointerEventData Pointer() => new PointerEventData { position = Input.touch };
 
-        static List<MonoBehaviour> Behaviours() =>
-            objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+        static IEnumerable<GameObject> Live() => objects.Where(o => !o.destroyed && o.activeInHierarchy);
+
+        static List<MonoBehaviour> Behaviours() => Live().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
         static void Contacts()
         {
-            var colliders = objects.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider2D>()).ToList();
+            var colliders = Live().SelectMany(o => o.components.OfType<BoxCollider2D>()).ToList();
             var now = new HashSet<(Collider2D, Collider2D)>();
             var entering = new List<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Count; i++)
