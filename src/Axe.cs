@@ -11,9 +11,7 @@ public class Axe : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandl
     
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // Reads touch 0 directly rather than the event position, so this only works with a real
-        // touch present.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

@@ -6,14 +6,17 @@ using UnityEngine.UI;
 public class Cartoon42 : MonoBehaviour
 {
     Image cartoon_tobec;
+    bool sucflag;
     private void Start()
     {
         cartoon_tobec = transform.Find("Cartoon_TobeContinued").GetComponent<Image>();
     }
     private void OnTriggerEnter2D(Collider2D coll)
     {
+        // sucflag keeps further trigger entries from scheduling another GetSuc.
+        if (sucflag) return;
+        sucflag = true;
         cartoon_tobec.gameObject.SetActive(true);
-        // No guard, so each further trigger entry schedules another GetSuc.
         Invoke("GetSuc", 1);
     }
     public void GetSuc()

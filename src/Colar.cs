@@ -12,8 +12,7 @@ public class Colar : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHan
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // Needs an active touch 0; without one GetTouch throws and no offset is stored.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

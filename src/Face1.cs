@@ -11,9 +11,7 @@ public class Face1 : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHan
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // Reads touch 0 directly, so on a device with no active touch GetTouch throws and no
-        // offset is stored.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // Example: object at (5,5) grabbed at (3,4) stores (2,1), so the object stays that far
             // from the finger while dragging.

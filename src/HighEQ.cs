@@ -21,7 +21,7 @@ public class HighEQ : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHa
         //将手指在摄像机下的坐标转为世界坐标
         if (RectTransformUtility.ScreenPointToWorldPointInRectangle
                 (transform.GetComponent<RectTransform>(),
-                Input.GetTouch(0).position,
+                eventData.position,
                 eventData.enterEventCamera,
                 out arragedPos))
         {

@@ -22,7 +22,7 @@ public class Money : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHan
         //将手指在摄像机下的坐标转为世界坐标
         if (RectTransformUtility.ScreenPointToWorldPointInRectangle
                 (transform.GetComponent<RectTransform>(),
-                Input.GetTouch(0).position,
+                eventData.position,
                 eventData.enterEventCamera,
                 out arragedPos))
         {

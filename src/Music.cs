@@ -12,7 +12,7 @@ public class Music : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHan
     
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if(RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(),Input.GetTouch(0).position,eventData.enterEventCamera,out arragedPos))
+        if(RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(),eventData.position,eventData.enterEventCamera,out arragedPos))
         {
             // Storing the gap between the pivot and the touch point stops the piece from snapping
             // its centre under the finger when the drag starts.

@@ -12,9 +12,7 @@ public class NoHappy : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragH
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // The start point comes from the first touch rather than eventData, so this relies on a
-        // touch being present.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

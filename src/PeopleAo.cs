@@ -33,6 +33,8 @@ public class PeopleAo : MonoBehaviour
 
     public void GetDef()
     {
+        // Once the loss is reported, a late second hit wins no more.
+        sucflag = true;
         GameManager._instance.GetDef();
     }
     public void GetSuc()

@@ -10,8 +10,7 @@ public class Quan : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHand
     Vector3 arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // Uses the first touch, so this begin step depends on a finger being down on screen.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

@@ -10,7 +10,7 @@ public class Softwares : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDra
     private Vector3 arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // The offset is taken once per drag so later moves stay relative to where the piece
             // was grabbed.

@@ -11,7 +11,7 @@ public class Stone : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHan
     
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

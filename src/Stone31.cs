@@ -12,7 +12,7 @@ public class Stone31 : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragH
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if(RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(),Input.GetTouch(0).position,eventData.enterEventCamera,out arragedPos))
+        if(RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(),eventData.position,eventData.enterEventCamera,out arragedPos))
         {
             // The offset between the pivot and the touch point is captured at drag start for
             // smooth following.

@@ -13,7 +13,7 @@ public class Sun : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHandl
         // Keeps the gap between the piece and the touch point so the piece does not jump to the
         // finger when the drag starts.
         if(RectTransformUtility.ScreenPointToWorldPointInRectangle
-            (transform.GetComponent<RectTransform>(),Input.GetTouch(0).position,eventData.pressEventCamera,out arragedPos))
+            (transform.GetComponent<RectTransform>(),eventData.position,eventData.pressEventCamera,out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

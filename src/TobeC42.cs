@@ -9,10 +9,8 @@ public class TobeC42 : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragH
     Vector3 offPos, arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // Input.GetTouch(0) throws when there is no touch, so this start only works on touch
-        // input.
         if (RectTransformUtility.ScreenPointToWorldPointInRectangle
-            (transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+            (transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             offPos = transform.position - arragedPos;
         }

@@ -11,7 +11,7 @@ public class WXDY : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHand
     Vector3 arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // Offset between the piece and the touch point, kept for the rest of the drag.
             offPos = transform.position - arragedPos;

@@ -13,9 +13,7 @@ public class Wa : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDragHandle
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        // The start point comes from the first touch rather than eventData, so this relies on a
-        // touch being present.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // The offset keeps the item from jumping so its pivot sits under the finger.
             offPos = transform.position - arragedPos;

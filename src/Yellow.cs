@@ -11,7 +11,7 @@ public class Yellow : MonoBehaviour,IDragHandler, IBeginDragHandler, IEndDragHan
     Vector3 arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // Keeps the grab offset so the piece does not jump its centre to the finger, e.g.
             // centre at (5,0), touch at (4,0) gives offset (1,0).

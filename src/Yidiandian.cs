@@ -10,7 +10,7 @@ public class Yidiandian : MonoBehaviour, IDragHandler,IBeginDragHandler, IEndDra
     Vector3 arragedPos;
     public void OnBeginDrag(PointerEventData eventData)
     {
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), Input.GetTouch(0).position, eventData.enterEventCamera, out arragedPos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(transform.GetComponent<RectTransform>(), eventData.position, eventData.enterEventCamera, out arragedPos))
         {
             // Grab offset keeps the piece fixed relative to the finger rather than snapping to it.
             offPos = transform.position - arragedPos;

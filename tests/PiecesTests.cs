@@ -1,4 +1,6 @@
+using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -38,6 +40,16 @@ public class PiecesTests : Host
         Drop<Quan>("Any", false);
         Drop<Softwares>("Any", false);
         Drop<Stone31>("Any", false);
+
+        // A mouse drag has no touch: every piece takes its grab offset from the drag's own pointer.
+        foreach (var type in typeof(Yellow).Assembly.GetTypes().Where(typeof(IBeginDragHandler).IsAssignableFrom))
+        {
+            Level(9);
+            var piece = Box("Piece", 100, 100);
+            typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(piece, null);
+            Engine.Drag(piece, new Vector2(110, 90), new Vector2(210, 190), mouse: true);
+            Assert.Equal((200f, 200f), (piece.transform.position.x, piece.transform.position.y));
+        }
     }
 
     /// <summary>A piece named hitter lands on a target holding T; the images at the paths start hidden.</summary>

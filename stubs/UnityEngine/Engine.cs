@@ -99,16 +99,17 @@ namespace UnityEngine
             foreach (var h in go.components.OfType<IPointerUpHandler>().ToList()) h.OnPointerUp(Pointer());
         }
 
-        /// <summary>Touch 0 at from, begin-drag at from, drag at to, end-drag.</summary>
-        public static void Drag(GameObject go, Vector2 from, Vector2 to)
+        /// <summary>Touch 0 down at from (no touch for a mouse), begin-drag at from, drag at to, end-drag, touch up.</summary>
+        public static void Drag(GameObject go, Vector2 from, Vector2 to, bool mouse = false)
         {
             if (!go.activeInHierarchy) return;
-            Input.touch = from;
-            var data = Pointer();
+            if (!mouse) Input.touch = from;
+            var data = new PointerEventData { position = from };
             foreach (var h in go.components.OfType<IBeginDragHandler>().ToList()) h.OnBeginDrag(data);
             data.position = to;
             foreach (var h in go.components.OfType<IDragHandler>().ToList()) h.OnDrag(data);
             foreach (var h in go.components.OfType<IEndDragHandler>().ToList()) h.OnEndDrag(data);
+            Input.touch = null;
         }
 
         /// <summary>No objects, invokes, assets, touches or scene left, the clock at 0.</summary>
@@ -123,11 +124,11 @@ namespace UnityEngine
             pendingScene = null;
             clock = 0;
             mouseUpNext = Input.mouseUp = false;
-            Input.touch = default;
+            Input.touch = null;
             Input.acceleration = default;
         }
 
-        static PointerEventData Pointer() => new PointerEventData { position = Input.touch };
+        static PointerEventData Pointer() => new PointerEventData();
 
         static IEnumerable<GameObject> Live() => objects.Where(o => !o.destroyed && o.activeInHierarchy);
 
@@ -252,13 +253,15 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static Vector2 touch;
+        internal static Vector2? touch;
         internal static bool mouseUp;
 
         /// <summary>Set by the host for the shake levels.</summary>
         public static Vector3 acceleration { get; set; }
 
-        public static Touch GetTouch(int index) => new Touch { position = touch };
+        /// <summary>Throws past the touches down, as Unity does.</summary>
+        public static Touch GetTouch(int index) =>
+            index == 0 && touch.HasValue ? new Touch { position = touch.Value } : throw new IndexOutOfRangeException("Index out of bounds.");
 
         public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
     }
