@@ -24,8 +24,8 @@ public class Game26 : MonoBehaviour
             GameManager._instance.GetTime(21);
         }
 
-        // defflag makes sure the loss is reported once, but a correct tap does not set it, so the
-        // timer reaching 0 in the 1-second success delay still reports a loss.
+        // defflag makes sure the loss is reported once; a correct tap sets it too, so the timer
+        // reaching 0 in the 1-second success delay reports no loss.
         if (int.Parse(GameManager._instance.gettime.text) == 0 && !defflag)
         {
             defflag = true;
@@ -52,6 +52,7 @@ public class Game26 : MonoBehaviour
     public void GooutPeople()
     {
         people_riddles.gameObject.SetActive(false);
+        defflag = true;
         Invoke("GetSuc", 1f);
     }
 

@@ -44,15 +44,17 @@ public class Game29 : MonoBehaviour
     public void BGbtnMethod()
     {
         // Setting speed to 0 in both branches freezes the animation, so the state cannot change
-        // after the player's tap.
-        if (bg_aniinfo.IsName("ATK"))//动画处于进攻状态时点击
+        // after the player's tap; the flags keep further taps from reporting again.
+        if (bg_aniinfo.IsName("ATK") && !defflag)//动画处于进攻状态时点击
         {
+            defflag = true;
             Debug.Log("现在处于正常状态");
             bg_ani.speed = 0;
             GetDef();
         }
-        else if (bg_aniinfo.IsName("RightStage"))
+        else if (bg_aniinfo.IsName("RightStage") && !sucflag)
         {
+            sucflag = true;
             Debug.Log("现在处于可点击状态状态");
             bg_ani.speed = 0;
             atkpeople.gameObject.SetActive(true);

@@ -106,10 +106,11 @@ public class Game32 : MonoBehaviour
             xian_prepareatk.gameObject.SetActive(false);
             player_block.gameObject.SetActive(true);
         }
-        else
+        else if (!defflag)
         {
             // Blocking at any other time triggers the enemy's first attack and a loss after one
-            // second.
+            // second; defflag keeps it the only loss.
+            defflag = true;
             xian_prepareatk.gameObject.SetActive(false);
             xian_normal.gameObject.SetActive(false);
             xian_atk1.gameObject.SetActive(true);

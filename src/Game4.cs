@@ -17,9 +17,8 @@ public class Game4 : MonoBehaviour
     }
     private void Update()
     {
-        // No defflag check here, so the win can still fire after OpenWardrobe has scheduled a
-        // loss.
-        if (islight == true && iscomputer == true && !sucflag)
+        // defflag keeps the win from firing after OpenWardrobe has scheduled a loss.
+        if (islight == true && iscomputer == true && !sucflag && !defflag)
         {
             sucflag = true;
             GetSuc();
@@ -94,6 +93,7 @@ public class Game4 : MonoBehaviour
         people_computer.SetActive(false);
         people_wardrobe.SetActive(false);
         qiezi.SetActive(true);
+        defflag = true;
         // The one-second delay lets the opened wardrobe show before the loss is reported; calling
         // it again schedules another call.
         Invoke("GetDef", 1f);

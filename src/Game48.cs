@@ -80,6 +80,7 @@ public class Game48 : MonoBehaviour
     /// </summary>
     public void FirstQA()
     {
+        if (defflag) return;
         bgtext.text = "他早上去了森林，再也没有回来过。";
         abtn.gameObject.SetActive(false);
         bbtn.gameObject.SetActive(false);
@@ -94,15 +95,19 @@ public class Game48 : MonoBehaviour
     /// </summary>
     public void FirstQB()
     {
+        // The first-round buttons stay active; defflag keeps more clicks during the delay from
+        // reporting again or going on.
+        if (defflag) return;
+        defflag = true;
         bgtext.text = "你真是冷血的人。";
         bg.sprite = bg_anger.sprite;
-        // The first-round buttons stay active, so more clicks during the delay queue further
-        // reports.
         Invoke("GetDef", 1f);
     }
 
     public void SecondQA()
     {
+        if (sucflag || defflag) return;
+        defflag = true;
         bgtext.text = "谢谢你好心人。";
         bg.sprite = bg_normal.sprite;
         Invoke("GetDef", 1f);
@@ -110,6 +115,8 @@ public class Game48 : MonoBehaviour
 
     public void SecondQB()
     { 
+        if (sucflag || defflag) return;
+        defflag = true;
         bgtext.text = "哦我可怜的朱迪……";
         bg.sprite = bg_cry.sprite;
         Invoke("GetDef", 1f);
@@ -120,6 +127,8 @@ public class Game48 : MonoBehaviour
     /// </summary>
     public void SecondQC()
     {
+        if (sucflag || defflag) return;
+        sucflag = true;
         bgtext.text = "为什么不呢，我可是村里最强的。";
         bg.sprite = bg_smile.sprite;
         Invoke("GetSuc", 1f);

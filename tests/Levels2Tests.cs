@@ -206,6 +206,17 @@ public class Levels2Tests : Host
         Play<Game26>();
         CountdownEnds();
         Lost(0.5f);
+
+        // The right answer with under a second left: the countdown reaching 0 in the win delay loses nothing.
+        Level(26);
+        Add<Button>("BG/Title2");
+        Play<Game26>();
+        while (Time != "1") Engine.Frame();
+        Engine.Run(0.3f);
+        Click("BG/Title2");
+        Won(1);
+        Engine.Run(1);
+        Assert.False(Shown("TanKuang/DefKuang"));
     }
 
     /// <summary>A find-the-bugs level: the bugs under FindBG, their flags where the level looks, three hearts.</summary>
@@ -348,7 +359,13 @@ public class Levels2Tests : Host
         Engine.Run(1.5f);
         Click("Btn/BlockBtn");
         Assert.True(Shown("Zhilang/ATK1"));
-        Lost(1);
+        Engine.Run(0.5f);
+        Click("Btn/BlockBtn");
+        Lost(0.5f);
+        // A second block is no second loss: the dialog the player moved on to stays.
+        Click("TanKuang/DefKuang/GuangAndTiShi");
+        Engine.Run(1);
+        Assert.Equal("DefKuang2", Scenes.Dialog(level));
 
         Level32();
         while (!Shown("Zhilang/PrepareATK")) Engine.Frame();
