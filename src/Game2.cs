@@ -13,7 +13,7 @@ public class Game2 : MonoBehaviour
 
     private Button one;
     private Button two;
-    private Button tree;
+    private Button three;
     private Button four;
     private Button five;
     private Button six;
@@ -72,7 +72,7 @@ public class Game2 : MonoBehaviour
 
         one = transform.Find("NumbBtn/1").GetComponent<Button>();
         two = transform.Find("NumbBtn/2").GetComponent<Button>();
-        tree = transform.Find("NumbBtn/3").GetComponent<Button>();
+        three = transform.Find("NumbBtn/3").GetComponent<Button>();
         four = transform.Find("NumbBtn/4").GetComponent<Button>();
         five = transform.Find("NumbBtn/5").GetComponent<Button>();
         six = transform.Find("NumbBtn/6").GetComponent<Button>();
@@ -87,7 +87,7 @@ public class Game2 : MonoBehaviour
     {
         one.GetComponent<Button>().onClick.AddListener(() => { GetNumber1(); });
         two.GetComponent<Button>().onClick.AddListener(() => { GetNumber2(); });
-        tree.GetComponent<Button>().onClick.AddListener(() => { GetNumber3(); });
+        three.GetComponent<Button>().onClick.AddListener(() => { GetNumber3(); });
         four.GetComponent<Button>().onClick.AddListener(() => { GetNumber4(); });
         five.GetComponent<Button>().onClick.AddListener(() => { GetNumber5(); });
         six.GetComponent<Button>().onClick.AddListener(() => { GetNumber6(); });

@@ -10,9 +10,9 @@ public class Game27 : MonoBehaviour
     bool sucflag, defflag, timeflag, isbug1, isbug2, isbug3, isbug4;
     /// <summary>
     /// Count of distinct bugs found, from 0 to 4; the isbugN flags keep a repeat tap from counting
-    /// twice, so the isbug &lt; 5 check never blocks.
+    /// twice, so the bugcount &lt; 5 check never blocks.
     /// </summary>
-    int isbug;
+    int bugcount;
     Button BGbtn, bug1, bug2, bug3, bug4;
     Image blood1on, blood1off, blood2on, blood2off, blood3on, blood3off;
     Image flag1, flag2, flag3, flag4;
@@ -27,7 +27,7 @@ public class Game27 : MonoBehaviour
     {
         // Both end checks run every frame; a loss is scheduled only after all three lives are
         // gone, and sucflag makes the win report once.
-        if (isbug == 4 && !sucflag)
+        if (bugcount == 4 && !sucflag)
         {
             sucflag = true;
             GetSuc();
@@ -112,45 +112,45 @@ public class Game27 : MonoBehaviour
     /// </summary>
     public void FindBug1()
     {
-        if (isbug < 5 && !isbug1)
+        if (bugcount < 5 && !isbug1)
         {
             isbug1 = true;
             flag1.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
 
     public void FindBug2()
     {
-        if (isbug < 5 && !isbug2)
+        if (bugcount < 5 && !isbug2)
         {
             isbug2 = true;
             flag2.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
 
     public void FindBug3()
     {
-        if (isbug < 5 && !isbug3)
+        if (bugcount < 5 && !isbug3)
         {
             isbug3 = true;
             flag3.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
 
     public void FindBug4()
     {
-        if (isbug < 5 && !isbug4)
+        if (bugcount < 5 && !isbug4)
         {
             isbug4 = true;
             flag4.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
 

@@ -12,9 +12,9 @@ public class Game36 : MonoBehaviour
     Image blood1on, blood1off, blood2on, blood2off, blood3on, blood3off, flag1, flag2, flag3, flag4, flag5;
     /// <summary>
     /// Number of distinct bugs found, 0 to 5; each FindBug method adds one at most once, guarded by
-    /// its own isbug flag.
+    /// its own isbugN flag.
     /// </summary>
-    int isbug;
+    int bugcount;
     bool isbug1, isbug2, isbug3, isbug4, isbug5, sucflag, defflag,timeflag;
 
     private void Start()
@@ -26,7 +26,7 @@ public class Game36 : MonoBehaviour
     {
         // sucflag and defflag make GetSuc and GetDef fire only once, since Update polls every
         // frame.
-        if(isbug==5&&!sucflag)
+        if(bugcount==5&&!sucflag)
         {
             sucflag = true;
             GetSuc();
@@ -123,54 +123,54 @@ public class Game36 : MonoBehaviour
     }
     public void FindBug1()
     {
-        // isbug never passes 5, so isbug<6 always holds and only the per-bug flag stops a repeat
-        // tap from counting twice.
-        if(isbug<6&&!isbug1)
+        // bugcount never passes 5, so bugcount<6 always holds and only the per-bug flag stops a
+        // repeat tap from counting twice.
+        if(bugcount<6&&!isbug1)
         {
             isbug1 = true;
             flag1.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
     public void FindBug2()
     {
-        if (isbug < 6 && !isbug2)
+        if (bugcount < 6 && !isbug2)
         {
             isbug2 = true;
             flag2.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
     public void FindBug3()
     {
-        if (isbug < 6 && !isbug3)
+        if (bugcount < 6 && !isbug3)
         {
             isbug3 = true;
             flag3.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
     public void FindBug4()
     {
-        if (isbug < 6 && !isbug4)
+        if (bugcount < 6 && !isbug4)
         {
             isbug4 = true;
             flag4.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
     public void FindBug5()
     {
-        if (isbug < 6 && !isbug5)
+        if (bugcount < 6 && !isbug5)
         {
             isbug5 = true;
             flag5.gameObject.SetActive(true);
             GameManager._instance.PlayRightMusic();
-            isbug++;
+            bugcount++;
         }
     }
 

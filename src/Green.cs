@@ -6,12 +6,11 @@ using UnityEngine.UI;
 /// </summary>
 public class Green : MonoBehaviour
 {
-    private Image yellow;
+    private Image d_image;
 
     private void Start()
     {
-        // The field is named yellow but refers to the sibling named "D".
-        yellow = transform.parent.Find("D").GetComponent<Image>();
+        d_image = transform.parent.Find("D").GetComponent<Image>();
     }
     private void OnTriggerEnter2D(Collider2D coll)
     {
@@ -20,7 +19,7 @@ public class Green : MonoBehaviour
 
         if (coll.name == "A")
         {
-            yellow.gameObject.SetActive(true);
+            d_image.gameObject.SetActive(true);
         }
     }
 }
