@@ -24,7 +24,7 @@ public class Game1 : MonoBehaviour
     {
         // Hides the curtain once its scroll content is dragged past -319 local x; the child lookup
         // runs every frame.
-        if (mubu.transform.Find("Viewport/Content").gameObject.transform.localPosition.x < -319)
+        if (mubu.transform.Find("Viewport/Content").localPosition.x < -319)
         {
             mubu.SetActive(false);
         }

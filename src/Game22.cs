@@ -21,7 +21,7 @@ public class Game22 : MonoBehaviour
     {
         // Outside x 10..650 or y 50..1200, in world units of the UI transform, the figure counts
         // as gone. sucflag makes sure GetSuc is queued only once.
-        if (people_highEQ.gameObject.transform.position.x < 10 || people_highEQ.gameObject.transform.position.x > 650)
+        if (people_highEQ.transform.position.x < 10 || people_highEQ.transform.position.x > 650)
         {
             people_highEQ.gameObject.SetActive(false);
             if (sucflag == false)
@@ -30,7 +30,7 @@ public class Game22 : MonoBehaviour
                 Invoke("GetSuc", 1f);
             }
         }
-        if (people_highEQ.gameObject.transform.position.y < 50 || people_highEQ.gameObject.transform.position.y > 1200)
+        if (people_highEQ.transform.position.y < 50 || people_highEQ.transform.position.y > 1200)
         {
             people_highEQ.gameObject.SetActive(false);
             if (sucflag == false)

@@ -19,7 +19,7 @@ public class People31 : MonoBehaviour
         Debug.Log(coll.name);
         if(coll.name == "Card")
         {
-            transform.gameObject.SetActive(false);
+            gameObject.SetActive(false);
             people_alive.gameObject.SetActive(true);
             // Deactivating this object does not cancel the pending Invoke in Unity, so the win
             // still fires after one second.

@@ -121,7 +121,7 @@ public class SelectControl : MonoBehaviour
         // levels.
         if (length > 30)
         {
-            selflag.gameObject.SetActive(true);
+            selflag.SetActive(true);
             sellev.GetComponent<ScrollRect>().horizontal = true;
 
 
@@ -129,7 +129,7 @@ public class SelectControl : MonoBehaviour
         else
         {
             sellev.GetComponent<ScrollRect>().horizontal = false;
-            selflag.gameObject.SetActive(false);
+            selflag.SetActive(false);
         }
     }
     #endregion

@@ -15,6 +15,6 @@ public class YBTJBQ : MonoBehaviour
     {
         // Any overlap swaps this object for the winning button.
         wxdyqbtn.SetActive(true);
-        transform.gameObject.SetActive(false);
+        gameObject.SetActive(false);
     }
 }
